@@ -33,6 +33,8 @@ namespace Laboratory
         {
             try
             {
+                var item = (RadTreeViewItem)e.OriginalSource;
+                AddTab(new vForm(), item.Header.ToString());
             }
             catch (Exception ex)
             {
